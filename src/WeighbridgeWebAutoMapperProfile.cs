@@ -1,0 +1,33 @@
+using Zalvotia.Ics.Weighbridge.Clients.Dtos;
+using Zalvotia.Ics.Weighbridge.Records.Dtos;
+using AutoMapper;
+using Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeClient.ViewModels;
+
+namespace Zalvotia.Ics.Weighbridge.Web;
+
+/// <summary>
+/// Each entity has a map pair: DTO to view model to fill an edit form, and view model to
+/// create/update DTO to send a posted form back to the service.
+/// </summary>
+public class WeighbridgeWebAutoMapperProfile : Profile
+{
+    public WeighbridgeWebAutoMapperProfile()
+    {
+        //Define your AutoMapper configuration here for the Web project.
+        CreateMap<WeighbridgeClientDto, CreateEditWeighbridgeClientViewModel>();
+        CreateMap<CreateEditWeighbridgeClientViewModel, CreateUpdateWeighbridgeClientDto>();
+
+        // The view model names are fully qualified because several ViewModels namespaces share the
+        // same pattern, and only the client one is imported with a using.
+        CreateMap<WeighbridgeGoodsDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeGoods.ViewModels.CreateEditWeighbridgeGoodsViewModel>();
+        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeGoods.ViewModels.CreateEditWeighbridgeGoodsViewModel, CreateUpdateWeighbridgeGoodsDto>();
+
+        CreateMap<WeighbridgeReceivingUnitDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeReceivingUnit.ViewModels.CreateEditWeighbridgeReceivingUnitViewModel>();
+        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeReceivingUnit.ViewModels.CreateEditWeighbridgeReceivingUnitViewModel, CreateUpdateWeighbridgeReceivingUnitDto>();
+
+        // History gets both directions mapped even though no history create or edit page model is
+        // among these pages.
+        CreateMap<WeighbridgeHistoryDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeHistory.ViewModels.CreateEditWeighbridgeHistoryViewModel>();
+        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeHistory.ViewModels.CreateEditWeighbridgeHistoryViewModel, CreateUpdateWeighbridgeHistoryDto>();
+    }
+}
