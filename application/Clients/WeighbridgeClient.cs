@@ -1,0 +1,12 @@
+namespace Zalvotia.Ics.Weighbridge.Clients;
+
+public class WeighbridgeClient
+{
+    public Guid Id { get; set; }
+
+    public string Name { get; set; }
+
+    public string Code { get; set; }
+
+    public string Remark { get; set; }
+}
