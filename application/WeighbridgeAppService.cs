@@ -32,7 +32,6 @@ public abstract class WeighbridgeCrudAppService<TEntity, TDto, TCreateUpdateDto>
     : WeighbridgeAppService<TEntity, TDto>(dbContext, objectMapper)
     where TEntity : class
 {
-
     public virtual async Task<TDto> CreateAsync(TCreateUpdateDto input)
     {
         var entity = ObjectMapper.Map<TCreateUpdateDto, TEntity>(input);
