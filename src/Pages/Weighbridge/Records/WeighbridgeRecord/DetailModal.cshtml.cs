@@ -33,9 +33,7 @@ namespace Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeReco
         public virtual async Task OnGetAsync()
         {
             // The record DTO is shown as it is, with no view model mapping.
-            var dto = await _service.GetAsync(this.Id);
-
-            ViewModel = dto;
+            ViewModel = await _service.GetAsync(Id);
         }
     }
 }
