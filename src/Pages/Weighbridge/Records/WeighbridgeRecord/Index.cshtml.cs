@@ -44,9 +44,9 @@ namespace Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeReco
         public virtual async Task OnGetAsync()
         {
             //设置日期范围
-            FilterStartTime = System.DateTime.Today.AddMonths(-1);
+            FilterStartTime = DateTime.Today.AddMonths(-1);
             // Same range as the report page: midnight one month back up to 23:59:59 today.
-            FilterEndTime = System.DateTime.Today.AddDays(1).AddSeconds(-1);
+            FilterEndTime = DateTime.Today.AddDays(1).AddSeconds(-1);
 
             {
                 // Resolved lazily, because only this handler needs the service.

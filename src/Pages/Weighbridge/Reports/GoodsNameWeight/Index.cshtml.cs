@@ -28,10 +28,10 @@ namespace Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Reports.GoodsNameWeight
         public virtual async Task OnGetAsync()
         {
             //设置日期范围
-            FilterStartTime = System.DateTime.Today.AddMonths(-1);
+            FilterStartTime = DateTime.Today.AddMonths(-1);
             // End of today: midnight tomorrow minus one second, for example 23:59:59 today, so the
             // whole of today is inside the range. The start is midnight one month earlier.
-            FilterEndTime = System.DateTime.Today.AddDays(1).AddSeconds(-1);
+            FilterEndTime = DateTime.Today.AddDays(1).AddSeconds(-1);
         }
     }
 }
