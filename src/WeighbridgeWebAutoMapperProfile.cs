@@ -2,6 +2,9 @@ using Zalvotia.Ics.Weighbridge.Clients.Dtos;
 using Zalvotia.Ics.Weighbridge.Records.Dtos;
 using AutoMapper;
 using Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeClient.ViewModels;
+using Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeGoods.ViewModels;
+using Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeReceivingUnit.ViewModels;
+using Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeHistory.ViewModels;
 
 namespace Zalvotia.Ics.Weighbridge.Web;
 
@@ -17,17 +20,15 @@ public class WeighbridgeWebAutoMapperProfile : Profile
         CreateMap<WeighbridgeClientDto, CreateEditWeighbridgeClientViewModel>();
         CreateMap<CreateEditWeighbridgeClientViewModel, CreateUpdateWeighbridgeClientDto>();
 
-        // The view model names are fully qualified because several ViewModels namespaces share the
-        // same pattern, and only the client one is imported with a using.
-        CreateMap<WeighbridgeGoodsDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeGoods.ViewModels.CreateEditWeighbridgeGoodsViewModel>();
-        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeGoods.ViewModels.CreateEditWeighbridgeGoodsViewModel, CreateUpdateWeighbridgeGoodsDto>();
+        CreateMap<WeighbridgeGoodsDto, CreateEditWeighbridgeGoodsViewModel>();
+        CreateMap<CreateEditWeighbridgeGoodsViewModel, CreateUpdateWeighbridgeGoodsDto>();
 
-        CreateMap<WeighbridgeReceivingUnitDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeReceivingUnit.ViewModels.CreateEditWeighbridgeReceivingUnitViewModel>();
-        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Clients.WeighbridgeReceivingUnit.ViewModels.CreateEditWeighbridgeReceivingUnitViewModel, CreateUpdateWeighbridgeReceivingUnitDto>();
+        CreateMap<WeighbridgeReceivingUnitDto, CreateEditWeighbridgeReceivingUnitViewModel>();
+        CreateMap<CreateEditWeighbridgeReceivingUnitViewModel, CreateUpdateWeighbridgeReceivingUnitDto>();
 
         // History gets both directions mapped even though no history create or edit page model is
         // among these pages.
-        CreateMap<WeighbridgeHistoryDto, Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeHistory.ViewModels.CreateEditWeighbridgeHistoryViewModel>();
-        CreateMap<Zalvotia.Ics.Weighbridge.Web.Pages.Weighbridge.Records.WeighbridgeHistory.ViewModels.CreateEditWeighbridgeHistoryViewModel, CreateUpdateWeighbridgeHistoryDto>();
+        CreateMap<WeighbridgeHistoryDto, CreateEditWeighbridgeHistoryViewModel>();
+        CreateMap<CreateEditWeighbridgeHistoryViewModel, CreateUpdateWeighbridgeHistoryDto>();
     }
 }
